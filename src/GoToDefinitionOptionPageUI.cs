@@ -153,6 +153,11 @@ namespace MelveNor.VisualStudio
                     Initialize();
                     GoToDefinitionConfigPackage.RaiseModifiersChangedEvent();
                 }
+                else
+                {
+                    // Unchecking Alt when it is the only key keeps Alt stored; show it checked again.
+                    Initialize();
+                }
             }
         }
 
