@@ -16,11 +16,11 @@ namespace Microsoft.VisualStudio.Shell
 
         private readonly Dictionary<Type, DialogPage> pages = new Dictionary<Type, DialogPage>();
 
-        private IServiceProvider site;
-
+        /// <summary>
+        /// Nothing in the package asks its site for a service, so the site is not kept.
+        /// </summary>
         public int SetSite(IServiceProvider site)
         {
-            this.site = site;
             this.Initialize();
             return 0;
         }
